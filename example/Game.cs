@@ -26,7 +26,7 @@ public static class Game
             new GameObject().AddComponent<GameControl>().scoreText = scoreText;
         };
         LoadScene(0);
-        Frame(0, false);
+        Frame(0, false); // a load happens at the end of a frame
         while (Console.ReadLine() is { } line)
         {
             if (line == "hit")
