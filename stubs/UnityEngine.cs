@@ -24,7 +24,7 @@ public class Object
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
     {
         var copy = new GameObject { tag = original.tag, transform = { position = position } };
-        foreach (Object component in original.components)
+        foreach (var component in original.components)
             copy.Add((Component)component.MemberwiseClone());
         return copy;
     }
